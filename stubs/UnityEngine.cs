@@ -185,7 +185,7 @@ namespace UnityEngine {
 
         internal static List<GameObject> objects = new List<GameObject>();
         internal static List<Coroutine> coroutines = new List<Coroutine>();
-        public static double time;
+        private static double time;
 
         /// <summary>
         /// Starts a new scene: no objects, no coroutines, the clock at 0.
@@ -221,8 +221,7 @@ namespace UnityEngine {
                 coroutines.Remove(coroutine);
                 return;
             }
-            WaitForSeconds wait = coroutine.routine.Current as WaitForSeconds;
-            coroutine.resumeAt = time + (wait == null ? 0 : wait.seconds);
+            coroutine.resumeAt = time + ((WaitForSeconds)coroutine.routine.Current).seconds;
         }
 
         internal static void Print(string text)
