@@ -574,48 +574,42 @@ public class Game : MonoBehaviour {
         FirstAnim.gameObject.SetActive(true);
         FirstAnim.GetComponent<Animation>().Play();
         FirstKey.GetComponent<Animation>().Play();
-        AudioSource test = btn[0].GetComponent<AudioSource>();
-        test.Play();
+        btn[0].GetComponent<AudioSource>().Play();
     }
     public void PlayMusicTwo()
     {
-        AudioSource test2 = btn[1].GetComponent<AudioSource>();
         SecondAnim.gameObject.SetActive(true);
         SecondAnim.GetComponent<Animation>().Play();
         SecondKey.GetComponent<Animation>().Play();
-        test2.Play();
+        btn[1].GetComponent<AudioSource>().Play();
     }
     public void PlayMusicTree()
     {
-        AudioSource test3 = btn[2].GetComponent<AudioSource>();
         ThreeAnim.gameObject.SetActive(true);
         ThreeAnim.GetComponent<Animation>().Play();
         ThreeKey.GetComponent<Animation>().Play();
-        test3.Play();
+        btn[2].GetComponent<AudioSource>().Play();
     }
     public void PlayMusicFour()
     {
-        AudioSource test4 = btn[3].GetComponent<AudioSource>();
         FourAnim.gameObject.SetActive(true);
         FourAnim.GetComponent<Animation>().Play();
         FourKey.GetComponent<Animation>().Play();
-        test4.Play();
+        btn[3].GetComponent<AudioSource>().Play();
     }
     public void PlayMusicFive()
     {
-        AudioSource test5 = btn[4].GetComponent<AudioSource>();
         FiveAnim.gameObject.SetActive(true);
         FiveAnim.GetComponent<Animation>().Play();
         FiveKey.GetComponent<Animation>().Play();
-        test5.Play();
+        btn[4].GetComponent<AudioSource>().Play();
     }
     public void PlayMusicSix()
     {
-        AudioSource test6 = btn[5].GetComponent<AudioSource>();
         SixAnim.gameObject.SetActive(true);
         SixAnim.GetComponent<Animation>().Play();
         SixKey.GetComponent<Animation>().Play();
-        test6.Play();
+        btn[5].GetComponent<AudioSource>().Play();
     }
 
 
