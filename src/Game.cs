@@ -358,7 +358,7 @@ public class Game : MonoBehaviour {
         }
         // The chord is chosen by the selected GameObject's name, so the chord buttons must be
         // named exactly "Ckey", "EMkey", "Fkey", "Gkey" and "AMkey". Any other name leaves the
-        // clips unchanged, and so does having no selection at all.
+        // clips unchanged; with no selection at all the name lookup throws.
         basilanButon = EventSystem.current.currentSelectedGameObject.name;
         if (basilanButon == "Ckey")
         {
